@@ -1,0 +1,9 @@
+using System.Runtime.InteropServices;
+
+namespace MQMAILLib
+{
+	[ComVisible(false)]
+	public interface DEvents_Event
+	{
+	}
+}

@@ -1,0 +1,7 @@
+namespace MQMAILLib
+{
+	public enum MailSystemEnum
+	{
+		MailSystemSMTP = 1
+	}
+}

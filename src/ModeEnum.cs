@@ -1,0 +1,8 @@
+namespace MQMAILLib
+{
+	public enum ModeEnum
+	{
+		ModeText = 0,
+		ModeHtml = 1
+	}
+}
